@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.BaseGroup;
+
+public class BaseGroupApplicationContractsModule : AbpModule
+{
+}

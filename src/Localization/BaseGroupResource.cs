@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.BaseGroup.Localization;
+
+public class BaseGroupResource
+{
+}
