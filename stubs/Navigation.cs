@@ -53,11 +53,11 @@ public class MenuManager(IOptions<AbpNavigationOptions> options, IStringLocalize
 {
     public async Task<ApplicationMenu> GetAsync(string name)
     {
-        var menu = new ApplicationMenu(name);
+        var context = new MenuConfigurationContext(new ApplicationMenu(name), localizerFactory);
         foreach (var contributor in options.Value.MenuContributors)
         {
-            await contributor.ConfigureMenuAsync(new MenuConfigurationContext(menu, localizerFactory));
+            await contributor.ConfigureMenuAsync(context);
         }
-        return menu;
+        return context.Menu;
     }
 }
